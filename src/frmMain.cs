@@ -26,7 +26,9 @@ namespace InsertLiveSearchImage
             get
             {
                 if (lstResults.SelectedIndex < 0)
+                {
                     return "";
+                }
                 Result result = m_results[lstResults.SelectedIndex];
                 string code = "<img src=\"" + result.Image.ImageURL + "\" alt=\"" + result.Title + "\" />";
                 if (m_settings.LinkToOriginal)

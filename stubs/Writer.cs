@@ -1,4 +1,4 @@
-// Stand-in for the writer host program and its plug-in API.
+// Stand-in for the writer host and its plug-in API.
 using System;
 using System.Windows.Forms;
 using WindowsLive.Writer.Api;

@@ -1,9 +1,8 @@
 # Stand-in for the image search service: searches and serves the PNG files in images/.
 import http.server as web, os, sys, xml.etree.ElementTree as ET
 
-REPLY = ('<Envelope xmlns="http://schemas.xmlsoap.org/soap/envelope/"><Body><SearchResponse xmlns="http://schemas.'
-         'microsoft.com/MSNSearch/2005/09/fex"><Response><Responses><SourceResponse><Results>%s</Results></SourceResponse>'
-         '</Responses></Response></SearchResponse></Body></Envelope>')
+REPLY = ('<Envelope xmlns="http://schemas.xmlsoap.org/soap/envelope/"><Body><SearchResponse xmlns="http://schemas.microsoft.com/'
+         'MSNSearch/2005/09/fex"><Response><Responses><SourceResponse><Results>%s</Results></SourceResponse></Responses></Response></SearchResponse></Body></Envelope>')
 RESULT = "<Result><Title>%s</Title><Image><ImageURL>http://%s/%s.png</ImageURL></Image></Result>"
 
 

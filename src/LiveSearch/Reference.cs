@@ -26,7 +26,7 @@ namespace InsertLiveSearchImage.LiveSearch {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1378")]
     public delegate void SearchCompletedEventHandler(object sender, SearchCompletedEventArgs e);
-    
+
     [WebServiceBinding(Namespace="http://schemas.microsoft.com/MSNSearch/2005/09/fex")]
     public class LiveSearchService : SoapHttpClientProtocol {
         public event SearchCompletedEventHandler SearchCompleted;
