@@ -50,8 +50,10 @@ namespace InsertLiveSearchImage
             // Builds settings over the plugin's own stored options, so changes made in the options
             // dialog become the defaults the search form receives.
             PluginSettings mysettings = new PluginSettings(base.Options);
-            frmOptions form = new frmOptions(mysettings);
-            form.ShowDialog();
+            using (frmOptions form = new frmOptions(mysettings))
+            {
+                form.ShowDialog();
+            }
         }
     }
 }
